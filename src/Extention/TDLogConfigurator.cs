@@ -146,7 +146,7 @@ namespace RaldaNo
                         fileName = Path.GetFileName(appender.File);
 
                     appender.StaticLogFileName = false;
-                    appender.File = folderName + @"\";
+                    appender.File = folderName + Path.DirectorySeparatorChar;
                     appender.DatePattern = ExtendDatePattern(pattern, fileName);
                     appender.ActivateOptions();
                     return true;
