@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace RaldaNo.Logger.Tests
@@ -15,6 +17,23 @@ namespace RaldaNo.Logger.Tests
 
         public Log4NetExtentionManagerTests(LogFixture fixture) {
             m_Fixture = fixture;
+        }
+
+        /// <summary>
+        /// A type whose hash waits for the test, so that one manager is held inside GetLogWrapper while another asks for a logger
+        /// </summary>
+        private class HeldType : TypeDelegator
+        {
+            public readonly ManualResetEventSlim Entered = new ManualResetEventSlim(), Release = new ManualResetEventSlim();
+
+            public HeldType() : base(typeof(Version)) {
+            }
+
+            public override int GetHashCode() {
+                Entered.Set();
+                Release.Wait();
+                return base.GetHashCode();
+            }
         }
 
         private static string Caller([CallerFilePath] string path = "", [CallerLineNumber] int line = 0) => $"in {path} line:{line}]";
@@ -33,7 +52,7 @@ namespace RaldaNo.Logger.Tests
         }
 
         [Fact]
-        public void GetLogWrapperNamesAndKeepsLoggersThatWriteAtEachLevel() {
+        public async Task GetLogWrapperNamesAndKeepsLoggersThatWriteAtEachLevel() {
             string file = ConfigureFile();
             ILogWrapperManager manager = m_Fixture.Manager;
             ILogWrapper fullNamed = manager.GetLogWrapper(typeof(StringBuilder), true);
@@ -53,6 +72,14 @@ namespace RaldaNo.Logger.Tests
                 Assert.Contains($"{level} System.Text.StringBuilder {level.ToLowerInvariant()} line", text);
             Assert.Contains("INFO Uri above threshold", text);
             Assert.DoesNotContain("below threshold", text);
+
+            var held = new HeldType();
+            Task<ILogWrapper> first = Task.Run(() => new Log4NetExtentionManager().GetLogWrapper(held, false));
+            held.Entered.Wait();
+            Task<ILogWrapper> second = Task.Run(() => new Log4NetExtentionManager().GetLogWrapper(typeof(Guid), false));
+            Assert.NotSame(second, await Task.WhenAny(second, Task.Delay(200)));
+            held.Release.Set();
+            await Task.WhenAll(first, second);
         }
 
         [Fact]

@@ -64,20 +64,26 @@ namespace RaldaNo.Logger.Tests
             Assert.True(TDLogConfigurator.UpdateFileAppender("PerUser", "alice.log"));
             m_Logger.Info("for alice");
 
+            Assert.True(TDLogConfigurator.UpdateFileAppender("PerUser", "bob.log"));
+            m_Logger.Info("for bob");
+
             Assert.Contains("for alice", LogFiles.Read(Path.Combine(logs, "alice.log")));
+            Assert.Contains("for bob", LogFiles.Read(Path.Combine(logs, "bob.log")));
             Assert.False(TDLogConfigurator.UpdateFileAppender("Unknown", "alice.log"));
             Assert.False(TDLogConfigurator.UpdateFileAppender(Log4NetExtentionManager.GetAppenders().OfType<FileAppender>().Single(), ""));
         }
 
         [Fact]
         public void ExtendRollingFileAppendersMovesTheDailyFileIntoTheGivenFolder() {
-            string folder = LogFiles.NewFolder(), logs = Path.Combine(folder, "logs");
-            LogFiles.Configure(folder, "DEBUG", LogFiles.Daily("Daily", logs));
+            foreach (var extraFileName in new[] { "full", "bare" }) {
+                string folder = LogFiles.NewFolder(), logs = Path.Combine(folder, "logs");
+                LogFiles.Configure(folder, "DEBUG", LogFiles.Daily("Daily", logs));
 
-            Assert.True(TDLogConfigurator.ExtendRollingFileAppenders(Path.Combine(logs, "bob.log")));
-            m_Logger.Info("for bob");
+                Assert.True(TDLogConfigurator.ExtendRollingFileAppenders(extraFileName == "full" ? Path.Combine(logs, "bob.log") : "bob.log"));
+                m_Logger.Info("for bob");
 
-            Assert.Contains("for bob", LogFiles.Read(Path.Combine(logs, $"bob.app.{DateTime.Now:yyyy-MM-dd}.log.log")));
+                Assert.Contains("for bob", LogFiles.Read(Path.Combine(logs, $"bob.app.{DateTime.Now:yyyy-MM-dd}.log.log")));
+            }
         }
 
         [Fact]

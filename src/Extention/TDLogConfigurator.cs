@@ -74,7 +74,7 @@ namespace RaldaNo
         public static bool UpdateFileAppender(string appenderName, string extraFileName, string repositoryName = null) {
             try {
                 var appender = Log4NetExtentionManager.GetAppenders().FirstOrDefault(candidate => candidate is FileAppender && candidate.Name == appenderName) as FileAppender;
-                return appender != null && UpdateFileAppender(appender, Path.Combine(appender.File ?? "", extraFileName));
+                return appender != null && UpdateFileAppender(appender, Path.Combine(Path.GetDirectoryName(appender.File) ?? "", extraFileName));
             } catch {
                 // ignored
             }
@@ -103,7 +103,7 @@ namespace RaldaNo
             try {
                 var appender = Log4NetExtentionManager.GetAppenders().FirstOrDefault(candidate => candidate is RollingFileAppender) as RollingFileAppender;
                 if (appender != null)
-                    return ExtendRollingFileAppender(appender, string.IsNullOrWhiteSpace(Path.GetDirectoryName(extraFileName)) ? Path.Combine(appender.File, extraFileName) : extraFileName);
+                    return ExtendRollingFileAppender(appender, string.IsNullOrWhiteSpace(Path.GetDirectoryName(extraFileName)) ? Path.Combine(Path.GetDirectoryName(appender.File) ?? "", extraFileName) : extraFileName);
             } catch {
                 // ignored
             }

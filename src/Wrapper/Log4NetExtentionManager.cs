@@ -42,7 +42,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// This is a lock field to provide a multi-threading environment for manager
         /// </summary>
-        private readonly object m_LockObject = new object();
+        private static readonly object m_LockObject = new object();
 
         #endregion
 
