@@ -75,11 +75,11 @@ namespace RaldaNo.Logger.Tests
 
         [Fact]
         public void ExtendRollingFileAppendersMovesTheDailyFileIntoTheGivenFolder() {
-            foreach (var extraFileName in new[] { "full", "bare" }) {
+            foreach (var bareName in new[] { false, true }) {
                 string folder = LogFiles.NewFolder(), logs = Path.Combine(folder, "logs");
                 LogFiles.Configure(folder, "DEBUG", LogFiles.Daily("Daily", logs));
 
-                Assert.True(TDLogConfigurator.ExtendRollingFileAppenders(extraFileName == "full" ? Path.Combine(logs, "bob.log") : "bob.log"));
+                Assert.True(TDLogConfigurator.ExtendRollingFileAppenders(bareName ? "bob.log" : Path.Combine(logs, "bob.log")));
                 m_Logger.Info("for bob");
 
                 Assert.Contains("for bob", LogFiles.Read(Path.Combine(logs, $"bob.app.{DateTime.Now:yyyy-MM-dd}.log.log")));
