@@ -3,8 +3,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using log4net;
-using log4net.Config;
-using log4net.Repository;
 
 namespace RaldaNo.Logger
 {
@@ -13,9 +11,9 @@ namespace RaldaNo.Logger
     /// </summary>
     public class LogWrapper : ILogWrapper
     {
-        #region Properties
+        #region Variables
 
-        private ILog m_Log = null;
+        private ILog m_Log;
 
         private readonly bool m_UseFullName;
 
