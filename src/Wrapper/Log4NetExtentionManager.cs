@@ -5,7 +5,6 @@ using System.Reflection;
 using log4net;
 using log4net.Appender;
 using log4net.Config;
-using RaldaNo.Logger;
 
 namespace RaldaNo.Logger
 {
@@ -96,9 +95,9 @@ namespace RaldaNo.Logger
                 if (m_LogWrapperList.ContainsKey(type))
                     return m_LogWrapperList[type];
 
-                var temp = new LogWrapper(type, useFullName);
-                m_LogWrapperList[type] = temp;
-                return temp;
+                var logWrapper = new LogWrapper(type, useFullName);
+                m_LogWrapperList[type] = logWrapper;
+                return logWrapper;
             }
         }
 
