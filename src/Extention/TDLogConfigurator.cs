@@ -99,7 +99,6 @@ namespace RaldaNo
         }
 
         public static bool ExtendRollingFileAppenders(string extraFileName) {
-            var result = false;
             try {
                 var appender = Log4NetExtentionManager.GetAppenders().FirstOrDefault(candidate => candidate is RollingFileAppender) as RollingFileAppender;
                 if (appender != null)
@@ -108,7 +107,7 @@ namespace RaldaNo
                 // ignored
             }
 
-            return result;
+            return false;
         }
 
         public static bool ExtendRollingFileAppenders(string path, string basePattern, bool checkAllAppenders) {
